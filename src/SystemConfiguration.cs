@@ -46,7 +46,7 @@ namespace SmartGanttConfiguration
         public MultiDataGridAutoView MultiDataGridAutoView { get; set; }
         [JsonInclude]
         [JsonPropertyName("ShowGridInMultiDataGrid")]
-        public bool ShowGridInMultiDataGrid_Legacy { set { if (value && MultiDataGridAutoView == MultiDataGridAutoView.Off) MultiDataGridAutoView = MultiDataGridAutoView.Grid; } }
+        public bool ShowGridInMultiDataGrid_Legacy { set { if (value && MultiDataGridAutoView == MultiDataGridAutoView.None) MultiDataGridAutoView = MultiDataGridAutoView.Grid; } }
         public RoundingModeCriteria TactTimeRoundingMode { get; set; } = RoundingModeCriteria.Ceiling;
         public string MergeCriteriaColumn { get; set; } = "{ItemCode}{OperationCode}";
         public bool MergeCriteriaMakeQuantity { get; set; } = true;

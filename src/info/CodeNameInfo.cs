@@ -39,11 +39,11 @@ namespace SmartGanttConfiguration.info
         /// <summary>
         /// Code와 Name 속성이 정의되었는지 여부를 판별
         /// </summary>
-        public bool IsValid(bool tableValidCheck = false)
+        public bool IsValid(bool isUsedColumn = false)
         {
             // Fills in Name as a side effect of the check.
             this.Formatting();
-            var tableNameValidCheck = !tableValidCheck || !string.IsNullOrEmpty(this.TableName) ;
+            var tableNameValidCheck = !isUsedColumn || !string.IsNullOrEmpty(this.TableName) ;
             // The non-short-circuit & evaluates both operands; the result is the same as with &&.
             return !string.IsNullOrEmpty(this.Code) & tableNameValidCheck;
         }
