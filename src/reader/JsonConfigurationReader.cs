@@ -40,8 +40,8 @@ namespace SmartGanttConfiguration.reader
         /// <returns>설정값 반환</returns>
         public static T Import<T>(string directoryPath, bool addConfigName = true)
         {
-            // Any T other than the two known models leaves this empty, so the path ends in a bare
-            // backslash unless addConfigName is false.
+            // Any T other than the two known models leaves this empty, so the path is the folder
+            // itself unless addConfigName is false.
             string fileName = "";
 
             // 시스템 설정 정보가 요청되었다면 시스템 설정 파일명을 반환
@@ -70,10 +70,8 @@ namespace SmartGanttConfiguration.reader
             string finalPath = directoryPath ?? "";
             if (addConfigName)
             {
-                // The separator is a literal backslash, so the joined path is only meaningful on
-                // Windows; when addConfigName is false, directoryPath is taken as the full file
-                // path.
-                finalPath = directoryPath + @"\" + fileName;
+                // When addConfigName is false, directoryPath is taken as the full file path.
+                finalPath = Path.Combine(directoryPath, fileName);
             }
 
             // This default instance is what gets written for a missing file and what is returned
@@ -128,13 +126,13 @@ namespace SmartGanttConfiguration.reader
                     string[] lines = File.ReadAllLines(finalPath);
                     // LineNumber is zero-based, which matches the array index directly.
                     int sourceLine = Convert.ToInt32(je.LineNumber);
-                    string source = lines[sourceLine];
 
 
                     // InstallPairs values stored as enum names are rewritten to their short codes;
                     // for example a value named File becomes the number (short)FileType.File.
                     if (je.Path?.Contains("InstallPairs") ?? false)
                     {
+                        string source = lines[sourceLine];
                         // Only the text before and after the first colon is kept, so a value that
                         // itself contains a colon loses everything after it.
                         string[] arr = source.Split(':');
