@@ -8,9 +8,9 @@ namespace SmartGanttConfiguration.Tests;
 
 public class SystemConfigurationTests
 {
-    private static SystemConfiguration Filled()
+    private static SystemConfiguration Filled(SystemConfiguration config = null)
     {
-        var config = new SystemConfiguration();
+        config ??= new SystemConfiguration();
         config.DB.Server = "localhost";
         config.DB.Database = "gantt";
         config.DB.Id = "planner";
@@ -23,12 +23,7 @@ public class SystemConfigurationTests
     public void DefaultSettingsAreValidOnceDbAndEngineAreFilled()
     {
         using var root = new TempFolder();
-        var config = JsonConfigurationReader.Import<SystemConfiguration>(JsonConfigurationReader.GetPathWithConfigurationDirectory(root.Path));
-        config.DB.Server = "localhost";
-        config.DB.Database = "gantt";
-        config.DB.Id = "planner";
-        config.DB.Password = "secret";
-        config.Engine.Url = "http://localhost:8080";
+        var config = Filled(JsonConfigurationReader.Import<SystemConfiguration>(JsonConfigurationReader.GetPathWithConfigurationDirectory(root.Path)));
 
         Assert.True(config.IsValid());
         config.Engine.Url = "";
