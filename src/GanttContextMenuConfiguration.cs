@@ -6,8 +6,7 @@ namespace SmartGanttConfiguration
 	{
 		public bool IsValid()
 		{
-			// All three menus must be visible and valid, since ContextMenuArg.IsValid returns
-			// false for a hidden menu.
+			// Each of the three menus must be hidden, or visible with valid items.
 			return NodeContextMenu.IsValid() && DiagramContextMenu.IsValid() && GroupContextMenu.IsValid();
 		}
 
@@ -87,9 +86,8 @@ namespace SmartGanttConfiguration
 				}
 				return menus.All(m => m.IsValid());
 			}
-			// A hidden menu is reported as invalid, so setting Visible to false on any menu makes
-			// the whole context menu configuration invalid.
-			return false;
+			// A hidden menu is valid whatever its items.
+			return true;
 		}
 	}
 }

@@ -23,11 +23,12 @@ namespace SmartGanttConfiguration
 		}
 		public GanttDataTableConfiguration Clone()
 		{
-			// MemberwiseClone copies every array reference, and only ActivityColumns is then
-			// deep-copied. The clone shares its precedence, resource and editable arrays with the
-			// source, so changing an element there changes both.
+			// Every column array is copied with new column objects, so the clone shares none.
 			var cloneColumn = this.MemberwiseClone() as GanttDataTableConfiguration;
 			cloneColumn.ActivityColumns = ActivityColumns.ToList().ConvertAll(c => c.Clone()).ToArray();
+			cloneColumn.PrecedenceColumns = PrecedenceColumns.ToList().ConvertAll(c => c.Clone()).ToArray();
+			cloneColumn.ResourceColumns = ResourceColumns.ToList().ConvertAll(c => c.Clone()).ToArray();
+			cloneColumn.EditableColumns = EditableColumns.ToList().ConvertAll(c => new RecalculationColumn(c.Code, c.Recalculation, c.Description)).ToArray();
 			return cloneColumn;
 		}
 		/// <summary>

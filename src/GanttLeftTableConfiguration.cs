@@ -82,12 +82,13 @@ namespace SmartGanttConfiguration
 
 		public void Formatting()
 		{
-			var font = GetSubtitleFont();
+			using var font = GetSubtitleFont();
 			// A size below 1 point is replaced by 7pt in the same face. A size of exactly 1 point
 			// or more is kept.
 			if(font.Size < 1)
 			{
-				SetSubtitleFont(new Font(font.Name, 7));
+				using var replacement = new Font(font.Name, 7);
+				SetSubtitleFont(replacement);
 			}
 		}
 	}

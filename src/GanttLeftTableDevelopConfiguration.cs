@@ -84,10 +84,11 @@ namespace SmartGanttConfiguration
         /// </summary>
         public void Formatting()
         {
-            var font = GetSubtitleFont();
+            using var font = GetSubtitleFont();
             if (font.Size < 1)
             {
-                SetSubtitleFont(new Font(font.Name, 7));
+                using var replacement = new Font(font.Name, 7);
+                SetSubtitleFont(replacement);
             }
         }
 

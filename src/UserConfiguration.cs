@@ -84,7 +84,7 @@ namespace SmartGanttConfiguration
                 AlphaVersionName = AlphaVersionName,
                 ForceUpdate = ForceUpdate,
                 ErrorReportConsent = ErrorReportConsent,
-                ResourceFilter = ResourceFilter,
+                ResourceFilter = ResourceFilter?.ToList(),
                 DockLayoutStream = (byte[])DockLayoutStream.Clone(),
                 UserFont = UserFont,
             };

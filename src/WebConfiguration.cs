@@ -9,14 +9,14 @@ namespace SmartGanttConfiguration
 		public bool IsConnected { get; set; } = false;
 
 		/// <summary>
-		/// Clone copies Url and IsConnected only, so UseApi on the copy always falls back to its
-		/// default of true.
+		/// Clone copies Url, UseApi and IsConnected.
 		/// </summary>
 		public virtual object Clone()
 		{
 			return new WebConfiguration
 			{
 				Url = Url,
+				UseApi = UseApi,
 				IsConnected = IsConnected
 			};
 		}

@@ -143,9 +143,8 @@ namespace SmartGanttConfiguration.reader
                         lines[sourceLine] = $"{arr[0]}: {sourceValue}";
                         File.WriteAllLines(finalPath, lines);
 
-                        // Retries through the type-based overload, so the fileName argument is
-                        // replaced by the one chosen from T.
-                        return Import<T>(directoryPath);
+                        // Retries with the same folder, file name and addConfigName.
+                        return Import<T>(directoryPath, fileName, addConfigName);
                     }
 
                     log.Error(e.Message);

@@ -132,6 +132,7 @@ namespace SmartGanttConfiguration.reader
             }
             catch (Exception e)
             {
+                configReader.Close();
                 _log.Warn(e.Message);
                 return new UserConfiguration();
             }

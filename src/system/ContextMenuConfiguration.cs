@@ -10,8 +10,8 @@ namespace SmartGanttConfiguration.system
         public bool Visible { get; set; } = true;
 
         /// <summary>
-        /// Returns false whenever the menu is hidden, even if its items are valid, and also when
-        /// Menus is null. An empty array counts as valid.
+        /// A hidden menu is valid whatever its items. A visible one is invalid when Menus is null;
+        /// an empty array counts as valid.
         /// </summary>
         public bool IsValid()
         {
@@ -21,7 +21,7 @@ namespace SmartGanttConfiguration.system
                     return false;
                 return Menus.All(m => m.IsValid());
             }
-            return false;
+            return true;
         }
     }
 }

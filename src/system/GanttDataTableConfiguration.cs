@@ -157,15 +157,23 @@ public class GanttDataTableConfiguration
     }
 
     /// <summary>
-    /// Only ActivityColumns is deep-copied, with each column cloned. EditableColumns,
-    /// PrecedenceColumns and ResourceColumns are shared with the source, so changing an element in
-    /// one object shows up in the other.
+    /// Every column array is deep-copied, with each column copied, so the clone shares none
+    /// with the source.
     /// </summary>
     public GanttDataTableConfiguration Clone()
     {
         var clone = (GanttDataTableConfiguration)MemberwiseClone();
         clone.ActivityColumns = ActivityColumns.ToList()
             .ConvertAll(c => c.Clone())
+            .ToArray();
+        clone.PrecedenceColumns = PrecedenceColumns.ToList()
+            .ConvertAll(c => c.Clone())
+            .ToArray();
+        clone.ResourceColumns = ResourceColumns.ToList()
+            .ConvertAll(c => c.Clone())
+            .ToArray();
+        clone.EditableColumns = EditableColumns.ToList()
+            .ConvertAll(c => new RecalculationColumn(c.Code, c.Recalculation, c.Description))
             .ToArray();
         return clone;
     }

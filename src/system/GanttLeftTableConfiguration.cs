@@ -179,7 +179,7 @@ namespace SmartGanttConfiguration.system
 
         public void Formatting()
         {
-            var currentFont = GetSubtitleFont();
+            using var currentFont = GetSubtitleFont();
             // A size below one point is replaced by 7pt while keeping the font name, for example
             // "Arial, 0.5pt" becomes "Arial, 7pt"; sizes of 1 or more are kept.
             if (currentFont.Size < 1.0)

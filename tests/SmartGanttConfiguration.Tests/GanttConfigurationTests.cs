@@ -132,7 +132,7 @@ public class GanttConfigurationTests
     }
 
     [Fact]
-    public void DataTableCloneCopiesOnlyTheActivityColumns()
+    public void DataTableCloneCopiesEveryColumn()
     {
         var tables = new GanttDataTableConfiguration();
         var clone = tables.Clone();
@@ -140,9 +140,10 @@ public class GanttConfigurationTests
         Assert.NotSame(tables.ActivityColumns, clone.ActivityColumns);
         Assert.NotSame(tables.ActivityColumns[0], clone.ActivityColumns[0]);
         Assert.Equal(tables.ActivityColumns.Select(c => (c.Code, c.Type, c.ReadOnly)), clone.ActivityColumns.Select(c => (c.Code, c.Type, c.ReadOnly)));
-        Assert.Same(tables.ResourceColumns, clone.ResourceColumns);
-        Assert.Same(tables.EditableColumns, clone.EditableColumns);
-        Assert.Same(tables.PrecedenceColumns, clone.PrecedenceColumns);
+        Assert.Equal(tables.EditableColumns.Select(c => (c.Code, c.Recalculation, c.Description)), clone.EditableColumns.Select(c => (c.Code, c.Recalculation, c.Description)));
+        clone.ResourceColumns[0].Type = clone.PrecedenceColumns[0].Type = "Int64";
+        clone.EditableColumns[0].Recalculation = false;
+        Assert.Equal(("Int32", "Int32", true), (tables.ResourceColumns[0].Type, tables.PrecedenceColumns[0].Type, tables.EditableColumns[0].Recalculation));
     }
 
     [Fact]

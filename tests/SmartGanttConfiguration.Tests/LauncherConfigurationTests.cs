@@ -7,8 +7,10 @@ namespace SmartGanttConfiguration.Tests;
 
 public class LauncherConfigurationTests
 {
-    [Fact]
-    public void InstallPairsWrittenAsNamesAreRewrittenToNumbersAndLoad()
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void InstallPairsWrittenAsNamesAreRewrittenToNumbersAndLoad(bool addConfigName)
     {
         using var root = new TempFolder();
         string folder = JsonConfigurationReader.GetPathWithConfigurationDirectory(root.Path);
@@ -19,7 +21,9 @@ public class LauncherConfigurationTests
         json["TimeoutSeconds"] = 30;
         File.WriteAllText(file, json.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
 
-        var loaded = JsonConfigurationReader.Import<LauncherConfiguration>(folder);
+        var loaded = addConfigName
+            ? JsonConfigurationReader.Import<LauncherConfiguration>(folder)
+            : JsonConfigurationReader.Import<LauncherConfiguration>(file, false);
 
         Assert.Equal(30, loaded.TimeoutSeconds);
         Assert.Equal(new Dictionary<string, FileType> { ["setup.exe"] = FileType.File, ["redist"] = FileType.Directory }, loaded.InstallPairs);

@@ -48,7 +48,7 @@ public class SystemConfigurationTests
         Assert.False(ValidAfter(c => c.ScenarioForm.Filters = [new FilterInfo { Code = "Name", Type = "Slider" }]));
         Assert.True(ValidAfter(c => c.ScenarioForm.Filters = [new FilterInfo { Code = "Name" }]));
         Assert.False(ValidAfter(c => c.GanttContextMenu.NodeContextMenu.Menus[17].Menus[0].Code = " "));
-        Assert.False(ValidAfter(c => c.GanttContextMenu.DiagramContextMenu.Visible = false));
+        Assert.True(ValidAfter(c => c.GanttContextMenu.DiagramContextMenu.Visible = false));
         Assert.False(ValidAfter(c => c.EventActions.NodeModifyActions = [new EventAction { Type = EventActionType.ExecuteSql, Value = " " }]));
         Assert.True(ValidAfter(c => c.EventActions.NodeModifyActions = [new EventAction { Value = "saved" }]));
         Assert.False(ValidAfter(c => c.AccessRightForm.AccessRightGridRows = [new RowArg { Code = "A" }, new RowArg()]));

@@ -9,7 +9,9 @@ public class UserConfigurationTests
     {
         var user = new UserConfiguration { LoginId = "kim" };
         user.Gantt.Colors.DivisionColors["D1"] = "1,2,3";
+        user.ResourceFilter.Add("R1");
         var clone = (UserConfiguration)user.Clone();
+        clone.ResourceFilter.Add("R2");
 
         Assert.Equal("kim", clone.LoginId);
         Assert.Equal("1,2,3", clone.Gantt.Colors.DivisionColors["D1"]);
@@ -21,6 +23,8 @@ public class UserConfigurationTests
         Assert.NotSame(user.UnassignedSize, clone.UnassignedSize);
         Assert.NotSame(user.MultiDataGrid, clone.MultiDataGrid);
         Assert.NotSame(user.GridColumn.ActivityGridColumnVisibleIndexes, clone.GridColumn.ActivityGridColumnVisibleIndexes);
+        Assert.Equal(["R1"], user.ResourceFilter);
+        Assert.Equal(["R1", "R2"], clone.ResourceFilter);
 
         user.Gantt.Colors = null;
         Assert.Equal("192,192,192", ((UserConfiguration)user.Clone()).Gantt.Colors.Default);
