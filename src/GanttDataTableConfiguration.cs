@@ -28,7 +28,7 @@ namespace SmartGanttConfiguration
 			cloneColumn.ActivityColumns = ActivityColumns.ToList().ConvertAll(c => c.Clone()).ToArray();
 			cloneColumn.PrecedenceColumns = PrecedenceColumns.ToList().ConvertAll(c => c.Clone()).ToArray();
 			cloneColumn.ResourceColumns = ResourceColumns.ToList().ConvertAll(c => c.Clone()).ToArray();
-			cloneColumn.EditableColumns = EditableColumns.ToList().ConvertAll(c => new RecalculationColumn(c.Code, c.Recalculation, c.Description)).ToArray();
+			cloneColumn.EditableColumns = EditableColumns.ToList().ConvertAll(c => c.Clone()).ToArray();
 			return cloneColumn;
 		}
 		/// <summary>

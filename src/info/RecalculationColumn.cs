@@ -20,5 +20,10 @@ namespace SmartGanttConfiguration.info
         public RecalculationColumn()
         {
         }
+
+        public RecalculationColumn Clone()
+        {
+            return new RecalculationColumn(Code, Recalculation, Description);
+        }
     }
 }

@@ -173,7 +173,7 @@ public class GanttDataTableConfiguration
             .ConvertAll(c => c.Clone())
             .ToArray();
         clone.EditableColumns = EditableColumns.ToList()
-            .ConvertAll(c => new RecalculationColumn(c.Code, c.Recalculation, c.Description))
+            .ConvertAll(c => c.Clone())
             .ToArray();
         return clone;
     }
