@@ -94,9 +94,9 @@ namespace SmartGanttConfiguration.system
             var rules = (CaptionColorRules ?? new System.Collections.Generic.List<CaptionColorRuleInfo>())
                 .Where(r => r != null).ToList();
             // The limit of 50 counts only the non-null rules.
-            if (rules.Count > 50)
+            if (rules.Count > CaptionColorRuleInfo.MaxRuleCount)
             {
-                return $"캡션 색상 규칙은 최대 {50}건까지 등록할 수 있습니다. (현재 {rules.Count}건)";
+                return $"캡션 색상 규칙은 최대 {CaptionColorRuleInfo.MaxRuleCount}건까지 등록할 수 있습니다. (현재 {rules.Count}건)";
             }
             // Ids are compared with the default equality of their type. Only the first duplicate
             // group is reported.
@@ -213,7 +213,7 @@ namespace SmartGanttConfiguration.system
         public string LabelFontName { get; set; } = "맑은 고딕";
 
         /// <summary>우서브라벨 글꼴 크기(pt).</summary>
-        public int LabelFontSize { get; set; } = 9;
+        public int LabelFontSize { get; set; } = DefaultLabelFontSize;
 
         /// <summary>캡션 가로 정렬.</summary>
         public string CaptionAlignment { get; set; } = "Left";
