@@ -17,14 +17,12 @@ namespace SmartGanttConfiguration
         /// </summary>
         public virtual object Clone()
         {
-            Layouts layouts = new()
+            return new Layouts
             {
                 LayoutId = LayoutId,
                 Name = Name,
                 DisplayOrder = DisplayOrder?.ConvertAll(d => d) ?? new List<string>()
             };
-
-            return layouts;
         }
     }
 }

@@ -89,7 +89,7 @@ namespace SmartGanttConfiguration.system
         /// </summary>
         public virtual object Clone()
         {
-            var value = new DbConfiguration
+            return new DbConfiguration
             {
                 DbName = this.DbName,
                 Server = this.Server,
@@ -100,7 +100,6 @@ namespace SmartGanttConfiguration.system
                 Modified = this.Modified,
                 Connected = this.Connected
             };
-            return value;
         }
 
         /// <summary>

@@ -101,10 +101,10 @@ namespace SmartGanttConfiguration.system
         {
             // ConvertFromString throws on text it cannot parse, so a malformed stored value raises
             // here instead of falling back to the default font.
-            var currentFont = fontConverter.ConvertFromString(SubtitleFontText);
+            var currentFont = (Font)fontConverter.ConvertFromString(SubtitleFontText);
             // The fallback font is only used when the converter returns null.
-            return (Font)currentFont is not null
-                        ? (Font)currentFont
+            return currentFont is not null
+                        ? currentFont
                         : new Font(DefaultSubtitleFontName, DefaultSubtitleFontSize);
         }
 
@@ -183,7 +183,7 @@ namespace SmartGanttConfiguration.system
             // A size below one point is replaced by 7pt while keeping the font name, for example
             // "Arial, 0.5pt" becomes "Arial, 7pt"; sizes of 1 or more are kept.
             if (currentFont.Size < 1.0)
-                SubtitleFontText = $"{currentFont.Name}, {7}pt";
+                SubtitleFontText = $"{currentFont.Name}, 7pt";
         }
     }
 }
